@@ -27,8 +27,8 @@ public class AdManager : MonoBehaviour
 
 	public  void Pause_Ad()
 	{
-		// A tenth of normal speed, so play slows but does not stop.
-		Time.timeScale = 0.1f;
+		// Zero stops play behind the pause ad.
+		Time.timeScale = 0;
 		AndroidCall.s_jo.CallStatic("TableScreenAd", new object[] { "0" });
 		print("======Pause_Ads");
 	}

@@ -50,8 +50,7 @@ public class Arrow_box : UnityEngine.MonoBehaviour
 			prticle1.SetActive (true);
 			prticle2.SetActive (true);
 			prticle3.SetActive (true);
-			// Particles are switched off after two seconds; with rand 2 they are hidden at once
-			// instead.
+			// Particles are switched off after two seconds.
 			Invoke ("wait", 2.0f);
 			if (rand == 0) {
 				effect_source.PlayOneShot (effect);
@@ -59,10 +58,6 @@ public class Arrow_box : UnityEngine.MonoBehaviour
 				effect_source.PlayOneShot (effect1);
 			} else if (rand == 2) {
 								effect_source.PlayOneShot (effect2);
-
-								prticle1.SetActive (false);
-								prticle2.SetActive (false);
-								prticle3.SetActive (false);
 			} else if (rand == 3) {
 				effect_source.PlayOneShot (effect3);
 			} else {

@@ -89,10 +89,10 @@ public class Controlmanager : MonoBehaviour {
 		{
 			for (int i = 1; i <= 20; i++) 
 			{
-				if (Levelselectionoffroad.levelnum == i) 
+				if (Levelselectionoffroad.levelnum == i && PlayerPrefs.GetInt ("unlock") < i + 1) 
 				{
-					PlayerPrefs.SetString ("level" + i + 1, "unlocked");
-					print (PlayerPrefs.GetString ("level" + i + 1));
+					PlayerPrefs.SetInt ("unlock", i + 1);
+					print (PlayerPrefs.GetInt ("unlock"));
 				}
 			}
 		Levelselectionoffroad.levelnum++;

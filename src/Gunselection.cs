@@ -89,11 +89,7 @@ public class Gunselection : UnityEngine.MonoBehaviour
 	
 		}
 		public void previousgun(){
-			// Stepping back from 4 jumps to 1 rather than to 3.
-			if (current == 4)
-				current = 1;
-			else 
-				current--;
+			current--;
 				if (current == 1) {
 				Debug.Log("i m called");
 										lock1.SetActive(false);

@@ -23,7 +23,7 @@ public class Vehicle_Manager : UnityEngine.MonoBehaviour
 	void getVehicles(){
 		int i=0;
 		foreach (Transform child in transform){
-			allCars[i]=child;
+			allCars[i++]=child;
 		}	
 	}
 	void WithForLoop(){

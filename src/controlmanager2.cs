@@ -56,15 +56,14 @@ public class controlmanager2 : MonoBehaviour
     public void Restart()
     {
         loding.SetActive(true);
+        Application.LoadLevelAsync("2");
         StartCoroutine(waitrestart());
     }
 
     IEnumerator waitrestart()
     {
 
-        // Counts scaled time, so this only elapses while timeScale is above zero.
         yield return new WaitForSeconds(2);
-        Application.LoadLevelAsync("2");
         loding.SetActive(false);
         Pausepanel.SetActive(false);
         Time.timeScale = 1;
@@ -96,12 +95,10 @@ public class controlmanager2 : MonoBehaviour
         {
             for (int i = 1; i <= 20; i++)
             {
-                if (Levelselectionoffroad.levelnum == i)
+                if (Levelselectionoffroad.levelnum == i && PlayerPrefs.GetInt("unlock") < i + 1)
                 {
-                    // The string concatenates left to right, so levelnum 3 writes the key
-                    // "level31".
-                    PlayerPrefs.SetString("level" + i + 1, "unlocked");
-                    print(PlayerPrefs.GetString("level" + i+1));
+                    PlayerPrefs.SetInt("unlock", i + 1);
+                    print(PlayerPrefs.GetInt("unlock"));
                 }
 
             }

@@ -399,7 +399,7 @@ namespace UnityEngine
 	/// </summary>
 	public static class PlayerPrefs
 	{
-		internal static readonly Dictionary<string, object> values = new Dictionary<string, object> ();
+		internal static readonly Dictionary<string, int> values = new Dictionary<string, int> ();
 
 		public static bool HasKey (string key)
 		{
@@ -408,20 +408,10 @@ namespace UnityEngine
 
 		public static int GetInt (string key)
 		{
-			return values.TryGetValue (key, out object value) && value is int number ? number : 0;
+			return values.TryGetValue (key, out int value) ? value : 0;
 		}
 
 		public static void SetInt (string key, int value)
-		{
-			values [key] = value;
-		}
-
-		public static string GetString (string key)
-		{
-			return values.TryGetValue (key, out object value) && value is string text ? text : "";
-		}
-
-		public static void SetString (string key, string value)
 		{
 			values [key] = value;
 		}
