@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.Advertisements;
 using Xunit;
@@ -27,6 +28,26 @@ public abstract class EngineTest
 		GameObject panel = new GameObject (name);
 		panel.SetActive (active);
 		return panel;
+	}
+
+	/// <summary>
+	/// The names of the objects shown, in their order.
+	/// </summary>
+	protected static string Shown (params GameObject[] objects)
+	{
+		return string.Join (" ", objects.Where (o => o.activeSelf).Select (o => o.name));
+	}
+
+	/// <summary>
+	/// The level menu of the offroad (Controlmanager) or mountain (controlmanager2) level.
+	/// </summary>
+	protected static dynamic LevelMenu (bool mountain)
+	{
+		GameObject menu = new GameObject ("Controlmanager");
+		dynamic manager = mountain ? menu.AddComponent<controlmanager2> () : (object)menu.AddComponent<Controlmanager> ();
+		manager.Pausepanel = Panel ("Pausepanel", true);
+		manager.loding = Panel ("loding");
+		return manager;
 	}
 
 	/// <summary>

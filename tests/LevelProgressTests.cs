@@ -5,18 +5,6 @@ using Xunit;
 public class LevelProgressTests : EngineTest
 {
 	/// <summary>
-	/// The level menu of the offroad (Controlmanager) or mountain (controlmanager2) level.
-	/// </summary>
-	protected static dynamic LevelMenu (bool mountain)
-	{
-		GameObject menu = new GameObject ("Controlmanager");
-		dynamic manager = mountain ? menu.AddComponent<controlmanager2> () : (object)menu.AddComponent<Controlmanager> ();
-		manager.Pausepanel = Panel ("Pausepanel", true);
-		manager.loding = Panel ("loding");
-		return manager;
-	}
-
-	/// <summary>
 	/// Builds the level screen anew, as its scene would, and tells which of levels 1 to 15 are open.
 	/// </summary>
 	static bool[] OpenLevels ()
@@ -86,21 +74,20 @@ public class LevelProgressTests : EngineTest
 	public void GunArrowsStepThroughTheFourGuns ()
 	{
 		Gunselection guns = new GameObject ("guns").AddComponent<Gunselection> ();
-		GameObject[] shown = { guns.pistol = Panel ("pistol"), guns.m4 = Panel ("m4"), guns.rifle = Panel ("rifle"),
+		GameObject[] panels = { guns.pistol = Panel ("pistol"), guns.m4 = Panel ("m4"), guns.rifle = Panel ("rifle"),
 			guns.sniper = Panel ("sniper"), guns.prev = Panel ("prev"), guns.next = Panel ("next") };
 		guns.lock1 = Panel ("lock1", true);
 		EngineHost.PlayFrame (0.02f);
-		string Shown () => string.Join (" ", shown.Where (g => g.activeSelf).Select (g => g.name));
-		Assert.Equal ("pistol next", Shown ());
+		Assert.Equal ("pistol next", Shown (panels));
 		guns.nextgun ();
 		guns.nextgun ();
 		guns.nextgun ();
-		Assert.Equal ("sniper prev", Shown ());
+		Assert.Equal ("sniper prev", Shown (panels));
 		guns.previousgun ();
-		Assert.Equal ("rifle prev next", Shown ());
+		Assert.Equal ("rifle prev next", Shown (panels));
 		guns.previousgun ();
 		guns.previousgun ();
-		Assert.Equal ("pistol next", Shown ());
+		Assert.Equal ("pistol next", Shown (panels));
 	}
 
 	[Fact]

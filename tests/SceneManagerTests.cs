@@ -32,6 +32,8 @@ public class SceneManagerTests : EngineTest
 		Endpointscript end = new GameObject ("end").AddComponent<Endpointscript> ();
 		end.levelcomplete = Panel ("levelcomplete");
 		sceneManager.level = 5;
+		Enter (end, Body ("Carcollider"));
+		Assert.False (end.levelcomplete.activeSelf);
 		Enter (end, Body ("Player"));
 		Assert.True (end.levelcomplete.activeSelf);
 
