@@ -40,8 +40,7 @@ public class Controlmanager : MonoBehaviour {
 	public void Pause()
 	{
 		AudioListener.volume = 0;
-		// Zero time scale halts physics and scaled waits until Resume or waitrestart sets it back
-		// to 1.
+		// Zero time scale halts physics and scaled waits until Resume or Restart sets it back to 1.
 		Time.timeScale = 0;
 	}
 
@@ -55,6 +54,8 @@ public class Controlmanager : MonoBehaviour {
 	public void Restart()
 	{
 		loding.SetActive (true);
+		Time.timeScale = 1;
+		AudioListener.volume = 1;
 		Application.LoadLevelAsync ("1");
 		StartCoroutine (waitrestart ());
 	}

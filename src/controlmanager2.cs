@@ -56,6 +56,8 @@ public class controlmanager2 : MonoBehaviour
     public void Restart()
     {
         loding.SetActive(true);
+        Time.timeScale = 1;
+        AudioListener.volume = 1;
         Application.LoadLevelAsync("2");
         StartCoroutine(waitrestart());
     }

@@ -29,8 +29,7 @@ public class gameComplete : MonoBehaviour {
 			Time.timeScale = 0;
 		}
 
-		// This runs for any collider entering, not only the Player.
-		if (AndroidCall.Instance.KeyAd != 0) {
+		if (other.gameObject.tag == "Player" && AndroidCall.Instance.KeyAd != 0) {
 			AndroidCall.s_jo.CallStatic ("TableScreenAd", new object[]{ "0" });
 			print ("======UnityAds");
 		}

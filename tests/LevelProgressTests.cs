@@ -49,13 +49,15 @@ public class LevelProgressTests : EngineTest
 	[Theory]
 	[InlineData (false, "1")]
 	[InlineData (true, "2")]
-	public void RestartWhilePausedLoadsTheLevel (bool mountain, string scene)
+	public void RestartWhilePausedLoadsTheLevelUnfrozenAndHeard (bool mountain, string scene)
 	{
 		dynamic manager = LevelMenu (mountain);
 		manager.Pause ();
 		manager.Restart ();
 		Assert.True (manager.loding.activeSelf);
 		Assert.Equal (scene, Application.loadedLevelName);
+		Assert.Equal (1, Time.timeScale);
+		Assert.Equal (1, AudioListener.volume);
 	}
 
 	[Fact]
