@@ -39,7 +39,7 @@ public class Arrow_box : UnityEngine.MonoBehaviour
 	IEnumerator find ()
 	{
 		yield return new WaitForSeconds (0.0f);
-				GameObject g = GameObject.FindGameObjectWithTag ("arow");
+				GameObject.FindGameObjectWithTag ("arow");
 
 	}
 

@@ -7,7 +7,6 @@ public class Vehicle_Manager : UnityEngine.MonoBehaviour
 	// Use this for initialization
 	void Start ()
 	{
-		Transform[] childrenTranform= new Transform[transform.childCount];
 		getVehicles ();
 
 	}
