@@ -18,7 +18,7 @@ public class RotateBus : UnityEngine.MonoBehaviour
 		public Text coin;
 
 		private int scores;
-		private int temp;
+		private int currentVehicle;
 		void Start ()
 		{
 				// Seeds default keys so first launch reads 0 coins and locked cars.
@@ -39,14 +39,14 @@ public class RotateBus : UnityEngine.MonoBehaviour
 				coin.text = scores.ToString ();
 
 				// Unlock keys are one-based: index 0 maps to Car_1, index 1 to Car_2.
-				if (PlayerPrefs.GetInt ("Car_" + (temp + 1)) == 1) {
+				if (PlayerPrefs.GetInt ("Car_" + (currentVehicle + 1)) == 1) {
 
-						coinsImages [temp].SetActive (false);
+						coinsImages [currentVehicle].SetActive (false);
 						buyBtn.SetActive (false);
 						selectBtn.SetActive (true);
 
 				} else {
-						coinsImages [temp].SetActive (true);
+						coinsImages [currentVehicle].SetActive (true);
 						buyBtn.SetActive (true);
 						selectBtn.SetActive (false);
 					
@@ -57,10 +57,10 @@ public class RotateBus : UnityEngine.MonoBehaviour
 		{
 
 				// Wraps around, e.g. with 3 vehicles index 2 goes to 0.
-				if (temp == vehicles.Length - 1)
-						temp = 0;
+				if (currentVehicle == vehicles.Length - 1)
+						currentVehicle = 0;
 				else  
-						temp++; 
+						currentVehicle++; 
 
 				for (int i = 0; i < vehicles.Length; i++) {
 
@@ -68,15 +68,15 @@ public class RotateBus : UnityEngine.MonoBehaviour
 						coinsImages [i].SetActive (false);
 				}
 
-				vehicles [temp].SetActive (true);
+				vehicles [currentVehicle].SetActive (true);
 		}
 
 		public void PrevVehicle ()
 		{
-				if (temp == 0)
-						temp = vehicles.Length - 1;
+				if (currentVehicle == 0)
+						currentVehicle = vehicles.Length - 1;
 				else
-						temp--;
+						currentVehicle--;
 
 				for (int i = 0; i < vehicles.Length; i++) {
 
@@ -84,14 +84,14 @@ public class RotateBus : UnityEngine.MonoBehaviour
 						coinsImages [i].SetActive (false);
 				}
 
-				vehicles [temp].SetActive (true);
+				vehicles [currentVehicle].SetActive (true);
 
 		}
 
 		public void SelectVehicle ()
 		{
 
-				selectedCar = temp;
+				selectedCar = currentVehicle;
 
 		}
 
@@ -99,13 +99,13 @@ public class RotateBus : UnityEngine.MonoBehaviour
 		{
 
 				// The first car costs nothing; the score is rewritten unchanged.
-				if (scores >= 0 && temp == 0) {
+				if (scores >= 0 && currentVehicle == 0) {
 						PlayerPrefs.SetInt ("Car_1", 1);
 						PlayerPrefs.SetInt ("score", scores);
-				} else if (scores >= 1000 && temp == 1) {
+				} else if (scores >= 1000 && currentVehicle == 1) {
 						PlayerPrefs.SetInt ("Car_2", 1);
 						PlayerPrefs.SetInt ("score", scores - 1000);
-				} else if (scores >= 2000 && temp == 2) {
+				} else if (scores >= 2000 && currentVehicle == 2) {
 						// Car 3 costs 2000 coins.
 						PlayerPrefs.SetInt ("Car_3", 1);
 						PlayerPrefs.SetInt ("score", scores - 2000);

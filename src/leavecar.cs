@@ -23,8 +23,8 @@ public class leavecar : UnityEngine.MonoBehaviour
 
 			if (leaveCar) {
 				// Needs an object tagged car with RCCEnterExitCar present.
-				GameObject va = GameObject.FindGameObjectWithTag ("car");
-				va.GetComponent<RCCEnterExitCar> ().leavecar ();
+				GameObject car = GameObject.FindGameObjectWithTag ("car");
+				car.GetComponent<RCCEnterExitCar> ().leavecar ();
 				chainmessge.SetActive (true);
 			}
 
@@ -33,9 +33,9 @@ public class leavecar : UnityEngine.MonoBehaviour
 				GameObject cam1 = GameObject.Find ("Endcam");
 				cam1.GetComponent<Camera> ().enabled = true;
 				cam1.GetComponent<Animator> ().enabled = true;
-				GameObject va = GameObject.FindGameObjectWithTag ("car");
+				GameObject car = GameObject.FindGameObjectWithTag ("car");
 				// Freezes the car while the end camera animation plays.
-				va.GetComponent<Rigidbody> ().isKinematic = true;
+				car.GetComponent<Rigidbody> ().isKinematic = true;
 
 				// Gives the four-second end camera shot before the level completes.
 				Invoke ("complete1", 4.0f);
@@ -46,8 +46,8 @@ public class leavecar : UnityEngine.MonoBehaviour
 
 	public void complete1()
 	{
-		GameObject va = GameObject.FindGameObjectWithTag ("car");
-		va.GetComponent<Rigidbody> ().isKinematic = true;
+		GameObject car = GameObject.FindGameObjectWithTag ("car");
+		car.GetComponent<Rigidbody> ().isKinematic = true;
 		GameObject game = GameObject.Find ("Game_manager");
 		game.GetComponent<Game_manager> ().complete ();
 
